@@ -6,6 +6,7 @@ namespace Intel.CommonTools
     using Intel.Misc.Utilities;
     using Intel.Misc.Utilities.ToolsOptions;
     using System.ComponentModel;
+    using System.ComponentModel.Design;
     using System.Resources;
     using System.Drawing;
 
