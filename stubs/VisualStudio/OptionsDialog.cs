@@ -133,7 +133,8 @@ namespace Microsoft.VisualStudio.Shell
         {
             RegistryKey key = (RegistryKey)e.Node.Tag;
             this.pagePanel.Controls.Clear();
-            if (key.GetValue("Page") == null)
+            string pageValue = key.GetValue("Page") as string;
+            if (pageValue == null)
             {
                 return;
             }
@@ -144,7 +145,7 @@ namespace Microsoft.VisualStudio.Shell
                 package = Package.Create(this.PackageType(key), string.Empty);
                 this.packages.Add(packageGuid, package);
             }
-            Guid pageGuid = new Guid((string)key.GetValue("Page"));
+            Guid pageGuid = new Guid(pageValue);
             DialogPage page = package.GetDialogPage(package.GetType().Assembly.GetTypes().First(type => type.GUID == pageGuid));
             page.Activate();
             if (!this.shownPages.Contains(page))
