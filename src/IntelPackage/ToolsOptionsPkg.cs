@@ -84,7 +84,7 @@ namespace Intel.CommonTools
     /// The package object is created when needed.
     /// </summary>
     [PackageRegistration(UseManagedResourcesOnly = true)]
-    [DefaultRegistryRoot("Software\\Microsoft\\VisualStudio\\16.0")]
+    [DefaultRegistryRoot("Software\\Microsoft\\VisualStudio\\" + Version.VS + ".0")]
     [ProvideIntelOptionPage(typeof(GeneralPage), "Intel_Composer_XE", "", "General", 101, -1, 106, true, 0)]
     [ProvideIntelOptionPage(typeof(CodeCoveragePage), "Intel_Composer_XE", "", "Code Coverage", 101, -1, 102, true, 30)]
     [ProvideIntelOptionPage(typeof(OptReportPage), "Intel_Composer_XE", "", "Optimization Reports", 101, -1, 105, true, 30)]
